@@ -3,7 +3,6 @@
  * GetWindowRect and PrintWindow, answered from the X server. A window handle is an X window id.
  * Built into libUser32.so by the README's commands: gcc links it with libX11 and libgdiplus.
  */
-#include <stdlib.h>
 #include <X11/Xlib.h>
 #include <X11/Xutil.h>
 
