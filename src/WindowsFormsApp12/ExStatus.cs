@@ -24,15 +24,15 @@ namespace WindowsFormsApp12
         /// </summary>
         public ushort getErrorBit()
         {
-            string e4 = Bit;
+            string hex = Bit;
             ushort bit = 0;
 
             try
             {
                 if (Bit.StartsWith("0x"))
-                    e4 = Bit.Substring(2);
+                    hex = Bit.Substring(2);
 
-                bit = ushort.Parse(e4, System.Globalization.NumberStyles.HexNumber);
+                bit = ushort.Parse(hex, System.Globalization.NumberStyles.HexNumber);
             }
             catch
             {
