@@ -12,10 +12,10 @@ namespace WindowsFormsApp12
         /// <summary>
         /// Timestamp is local time taken at construction, not when a handler runs.
         /// </summary>
-        public AccessServerEventArgs(string s, ulong acsId, uint t = 0)
+        public AccessServerEventArgs(string message, ulong acsId, uint type = 0)
         {
-            Message = s;
-            Type = t;
+            Message = message;
+            Type = type;
             AtTime = DateTime.Now;
             AcsID = acsId;
         }
