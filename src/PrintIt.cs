@@ -31,7 +31,7 @@ public class PrintIt
 	/// </summary>
 	public static void Save(IntPtr hWnd, string path)
 	{
-		if (hWnd == System.IntPtr.Zero) return;
+		if (hWnd == IntPtr.Zero) return;
 
         RECT rc; GetWindowRect(hWnd, out rc);
 		Rectangle rect = new Rectangle();
@@ -51,10 +51,10 @@ public class PrintIt
             // Graphics is disposed or the bitmap saved.
             IntPtr hdc = gr.GetHdc();
             // Flags zero asks for the whole window, frame included.
-            PrintWindow(hWnd, hdc, (uint)0);
+            PrintWindow(hWnd, hdc, 0);
             gr.ReleaseHdc(hdc);
             gr.Dispose();
-            bmp.Save(path, System.Drawing.Imaging.ImageFormat.Png);
-        };
+            bmp.Save(path, ImageFormat.Png);
+        }
     }
 }
